@@ -1464,7 +1464,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
     
                 textBoxOperatingTime.Enabled = true;
                 labelOperatingTime.Enabled = true;
-                labelOperatingTime.Enabled = true;
+                labelOperatingTimeUnit.Enabled = true;
     
                 comboBoxAccTime.Enabled = true;
                 labelAccTimeUnit.Enabled = true;
@@ -1489,7 +1489,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
     
                 textBoxOperatingTime.Enabled = false;
                 labelOperatingTime.Enabled = false;
-                labelOperatingTime.Enabled = false;
+                labelOperatingTimeUnit.Enabled = false;
     
                 comboBoxAccTime.Enabled = false;
                 labelAccTimeUnit.Enabled = false;

@@ -94,7 +94,8 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             float fBottom = pictureBoxProfile.Height - MARGIN_BOTTOM;
             float fWidth = pictureBoxProfile.Width - MARGIN_LEFT - MARGIN_RIGHT;
             float fHeight = pictureBoxProfile.Height - MARGIN_TOP - MARGIN_BOTTOM;
-            double dMaxSpeed = Math.Max(m_dSpeed, m_dSpeedLimit);
+            // Up to the speed limit, or to twice the speed when the limit lies far above it
+            double dMaxSpeed = Math.Max(m_dSpeed, Math.Min(m_dSpeedLimit, 2 * m_dSpeed));
             Func<double, float> x = t => fLeft + (float)(t / dTotal * fWidth);
             Func<double, float> y = v => fBottom - (float)(v / dMaxSpeed * fHeight);
 
@@ -111,14 +112,17 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                 g.FillPolygon(fill, profile);
                 g.DrawLines(line, profile);
             }
-            using (Pen limit = new Pen(Color.Red) { DashStyle = DashStyle.Dash })
+            if (m_dSpeedLimit <= dMaxSpeed)
             {
-                g.DrawLine(limit, fLeft, y(m_dSpeedLimit), fLeft + fWidth, y(m_dSpeedLimit));
+                using (Pen limit = new Pen(Color.Red) { DashStyle = DashStyle.Dash })
+                {
+                    g.DrawLine(limit, fLeft, y(m_dSpeedLimit), fLeft + fWidth, y(m_dSpeedLimit));
+                }
+                g.DrawString(StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_EXPLANATION_2), Font, Brushes.Red, 2, y(m_dSpeedLimit) - 7);
             }
             g.DrawLine(Pens.Black, fLeft, fBottom, fLeft + fWidth + 20, fBottom);
             g.DrawLine(Pens.Black, fLeft, fBottom, fLeft, MARGIN_TOP - 10);
             g.DrawString(StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_EXPLANATION_1), Font, Brushes.Black, 2, 2);
-            g.DrawString(StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_EXPLANATION_2), Font, Brushes.Red, 2, y(m_dSpeedLimit) - 7);
             g.DrawString(StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_EXPLANATION_4), Font, Brushes.Black, fLeft + fWidth, fBottom + 2);
         }
 
