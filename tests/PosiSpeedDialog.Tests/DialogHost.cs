@@ -84,10 +84,27 @@ namespace PosiSpeedDialogTests
             return captions;
         }
 
-        //Clicks the message box button with that text
+        //Clicks the message box button with that text, or closes a window that has none
         internal static Action<Form> Click(string buttonText)
         {
-            return form => form.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == buttonText).PerformClick();
+            return form =>
+            {
+                Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == buttonText);
+                if (button != null)
+                {
+                    button.PerformClick();
+                }
+                else
+                {
+                    form.Close();
+                }
+            };
+        }
+
+        //Runs the action, which must open no window
+        internal static void Quietly(Action action)
+        {
+            Assert.Empty(Answering(action, Click("OK")));
         }
     }
 }

@@ -32,7 +32,7 @@ namespace PosiSpeedDialogTests
             using (PosiSpeedDialog dialog = OpenAndCalculate())
             {
                 Button calc = Find<Button>(dialog, "buttonSpeedCalc");
-                calc.PerformClick();
+                Quietly(calc.PerformClick);
                 C1FlexGrid posiGrid = Find<C1FlexGrid>(dialog, "SpeedResultPosiData");
                 Assert.Equal(new object[] { "2", "1:CONT", "2:INC", "12345.6 um" }, Enumerable.Range(0, 4).Select(col => posiGrid[1, col]));
                 Assert.Equal("600.45 mm/min", Find<C1FlexGrid>(dialog, "SpeedResultSpeedData")[1, 0]);
@@ -52,8 +52,8 @@ namespace PosiSpeedDialogTests
             Assert.Equal(new[] { "Speed Calculation" }, Answering(ok.PerformClick, Click("OK")));
             Assert.True(dialog.Visible);
 
-            Find<Button>(dialog, "buttonSpeedCalc").PerformClick();
-            ok.PerformClick();
+            Quietly(Find<Button>(dialog, "buttonSpeedCalc").PerformClick);
+            Quietly(ok.PerformClick);
             Assert.False(dialog.Visible);
             Assert.Contains("2,1,2,0,1,2,60045,123456,0,0,0,0", dialog.GetOutputData()["PosiData1"]);
         }
@@ -65,7 +65,7 @@ namespace PosiSpeedDialogTests
             PosiSpeedDialog dialog = OpenAndCalculate("4");
             Assert.Equal(new[] { "Speed Calculation" }, Answering(Find<Button>(dialog, "buttonSpeedCalc").PerformClick, Click("Yes")));
             Assert.Equal("0:END", Find<C1FlexGrid>(dialog, "SpeedResultPosiData")[1, 1]);
-            Find<Button>(dialog, "buttonOk").PerformClick();
+            Quietly(Find<Button>(dialog, "buttonOk").PerformClick);
             Assert.Equal("4,0,1,0,0,0,60181,100000,0,0,0,0", dialog.GetOutputData()["PosiData1"].Last());
         }
 
@@ -74,7 +74,7 @@ namespace PosiSpeedDialogTests
         {
             using (PosiSpeedDialog dialog = OpenAndCalculate())
             {
-                Find<Button>(dialog, "buttonSpeedCalc").PerformClick();
+                Quietly(Find<Button>(dialog, "buttonSpeedCalc").PerformClick);
                 List<string> labels = new List<string>();
                 Answering(Find<Button>(dialog, "buttonSpeedSimu").PerformClick, form =>
                 {

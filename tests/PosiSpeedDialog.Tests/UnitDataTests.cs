@@ -45,8 +45,7 @@ namespace PosiSpeedDialogTests
 
                 distance.Focus();
                 distance.Text = "12.34";
-                captions = Answering(() => { time.Focus(); Application.DoEvents(); }, Click("OK"));
-                Assert.Empty(captions);
+                Quietly(() => { time.Focus(); Application.DoEvents(); });
                 Assert.Equal("12.3", distance.Text);
             }
         }
