@@ -47,39 +47,31 @@ namespace C1.Win.C1FlexGrid
         public int Width { get; set; } = 90;
     }
 
-    public class RowCollection
+    //Rows or columns: a count that adds or drops items, and the number of fixed ones
+    public class ItemCollection<T> where T : new()
     {
-        private readonly List<Row> m_Rows = new List<Row>();
+        private readonly List<T> m_Items = new List<T>();
 
         public int Count
         {
-            get { return m_Rows.Count; }
+            get { return m_Items.Count; }
             set
             {
-                while (m_Rows.Count < value) m_Rows.Add(new Row());
-                if (m_Rows.Count > value) m_Rows.RemoveRange(value, m_Rows.Count - value);
+                while (m_Items.Count < value) m_Items.Add(new T());
+                if (m_Items.Count > value) m_Items.RemoveRange(value, m_Items.Count - value);
             }
         }
         public int Fixed { get; set; }
-        public int DefaultSize { get; set; } = 18;
-        public Row this[int index] { get { return m_Rows[index]; } }
+        public T this[int index] { get { return m_Items[index]; } }
     }
 
-    public class ColumnCollection
+    public class RowCollection : ItemCollection<Row>
     {
-        private readonly List<Column> m_Cols = new List<Column>();
+        public int DefaultSize { get; set; } = 18;
+    }
 
-        public int Count
-        {
-            get { return m_Cols.Count; }
-            set
-            {
-                while (m_Cols.Count < value) m_Cols.Add(new Column());
-                if (m_Cols.Count > value) m_Cols.RemoveRange(value, m_Cols.Count - value);
-            }
-        }
-        public int Fixed { get; set; }
-        public Column this[int index] { get { return m_Cols[index]; } }
+    public class ColumnCollection : ItemCollection<Column>
+    {
     }
 
     public class C1FlexGrid : Control, ISupportInitialize

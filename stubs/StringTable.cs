@@ -1,7 +1,6 @@
 // Stand-in for Mileria.GXW3.Resource.StringTable.Managed, outside code that can't be had here:
 // the string table reads GXW3.STRING.ini from the folder of its owner's assembly. Only the members
 // the dialog calls are here.
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
