@@ -109,13 +109,12 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                     strErrorMessage = string.Format(StringResource.Instance.GetString(StringID.IDS_POSI_SPEED_DLG_CALC_DO_CHANGE_DISTANCE_MSG), m_dwTime);
                     break;
                 // Three arguments are passed: time, converted distance text and unit text. The
-                // resource text may use {0} to {2}. The converted distance is cast to int, so it
-                // must fit in Int32.
+                // resource text may use {0} to {2}.
                 case ERROR_NO.DO_CHANGE_DISTANCE_OR_TIME:
                     // maximum speed is XX.XXX[mm/sec]. Please change movingamount at speed time.
                     strErrorMessage = string.Format(StringResource.Instance.GetString(StringID.IDS_POSI_SPEED_DLG_CALC_DO_CHANGE_DISTANCE_OR_TIME_MSG), 
                         m_dwTime, 
-                        m_lpUnitData.GetDWORDValueStr((int)ChangeDistance(m_dwDistance), m_iAxis, 1) , 
+                        m_lpUnitData.GetDWORDValueStr((long)ChangeDistance(m_dwDistance), m_iAxis, 1) , 
                         m_lpUnitData.GetPosiAddrUnitStr(m_iAxis, 1));
                     break;
                 // Texts fetched without Format are shown as stored, braces included.

@@ -193,7 +193,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         }
 
         //Inner address -> shown text
-        public string GetDWORDValueStr(int iValue, PosiCommon.SRCH_AXIS_NO iAxis, int iPosiNo)
+        public string GetDWORDValueStr(long iValue, PosiCommon.SRCH_AXIS_NO iAxis, int iPosiNo)
         {
             return FormatValue(iValue / GetAddrScale(iAxis), ADDR_DECIMALS[GetUnit(iAxis)]);
         }

@@ -108,6 +108,8 @@ namespace PosiSpeedDialogTests
             error = CalcError(1, 100, 100, 100, 100);
             Assert.Equal(PosiSpeedCalcException.ERROR_NO.DO_CHANGE_DISTANCE_OR_TIME, error.GetErrorNo());
             Assert.Equal("The operating time is too short for the travel distance. Set the operating time to 200 ms or more, or the travel distance to 25000.0 um or less.", error.GetErrorMessage());
+            // 10000 ms reach 250000 mm, 2500000000 in 0.1 um: over Int32, shown whole
+            Assert.Equal("The operating time is too short for the travel distance. Set the operating time to 10955 ms or more, or the travel distance to 250000000.0 um or less.", CalcError(1, 100, 100, 10000, 300000).GetErrorMessage());
 
             error = CalcError(1e-9, 1000, 1000, 1000, 1e7);
             Assert.Equal(PosiSpeedCalcException.ERROR_NO.MIN_TIME_OVER_INT_MAX, error.GetErrorNo());
