@@ -34,15 +34,15 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         };
 
         private const int COL_WIDTH_SPEED = 100;
-        private const int POSI_NO_MIN_VALUE = 1;
+        private const int POSI_NO_MIN_VALUE = PosiSpeedCommon.NUMERIC_UP_DOWN_POSI_NO_MINIMUM;
         /// <summary>
         /// Entry numbers 1 to 600, used by the spin control and by IsValidPosiNo.
         /// </summary>
-        private const int POSI_NO_MAX_VALUE = 600;
+        private const int POSI_NO_MAX_VALUE = PosiSpeedCommon.NUMERIC_UP_DOWN_POSI_NO_MAXIMUM;
         
-        private readonly Color POSI_COLOR_GRAY  = Color.FromArgb( 192, 192, 192 );
-        private readonly Color POSI_COLOR_BLACK = Color.FromArgb( 0, 0, 0 );
-        private readonly Color GRID_LINE_COLOR  = Color.FromArgb(236, 233, 216);
+        private readonly Color POSI_COLOR_GRAY  = Color.FromArgb( PosiSpeedCommon.GRID_GRAY_R_VALUE, PosiSpeedCommon.GRID_GRAY_G_VALUE, PosiSpeedCommon.GRID_GRAY_B_VALUE );
+        private readonly Color POSI_COLOR_BLACK = Color.FromArgb( PosiSpeedCommon.GRID_BLACK_R_VALUE, PosiSpeedCommon.GRID_BLACK_G_VALUE, PosiSpeedCommon.GRID_BLACK_B_VALUE );
+        private readonly Color GRID_LINE_COLOR  = Color.FromArgb(PosiSpeedCommon.GRID_LINE_COLOR_R_VALUE, PosiSpeedCommon.GRID_LINE_COLOR_G_VALUE, PosiSpeedCommon.GRID_LINE_COLOR_B_VALUE);
         
         #endregion
 
@@ -223,15 +223,17 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             Graphics g = Graphics.FromImage(imageBack);
             Rectangle rect = new Rectangle(0,0, labelInputBar.Width, labelInputBar.Height);
             LinearGradientBrush brushBar = new LinearGradientBrush(rect,
-                Color.FromArgb(41, 107, 203), Color.FromArgb(206, 218, 240), LinearGradientMode.Horizontal);
+                Color.FromArgb(PosiSpeedCommon.TITLE_GRADATION_LEFT_R_VALUE, PosiSpeedCommon.TITLE_GRADATION_LEFT_G_VALUE, PosiSpeedCommon.TITLE_GRADATION_LEFT_B_VALUE),
+                Color.FromArgb(PosiSpeedCommon.TITLE_GRADATION_RIGHT_R_VALUE, PosiSpeedCommon.TITLE_GRADATION_RIGHT_G_VALUE, PosiSpeedCommon.TITLE_GRADATION_RIGHT_B_VALUE),
+                LinearGradientMode.Horizontal);
             g.FillRectangle(brushBar, g.VisibleClipBounds);
             brushBar.Dispose();
             g.Dispose();
             brushBar = null;
             g = null;
             // Height changes after drawing; the image keeps the size it was drawn at.
-            labelInputBar.Height = 20;	//20ピクセルぐらい 
-            labelInputBar.Margin = new Padding(5);
+            labelInputBar.Height = PosiSpeedCommon.TITLE_STATIC_HEIGHT;	//20ピクセルぐらい 
+            labelInputBar.Margin = new Padding(PosiSpeedCommon.TITLE_STATIC_MARGIN);
             labelInputBar.Image = imageBack;
 
             labelInputCaption.Font = new Font(labelInputCaption.Font, FontStyle.Bold);  //bug4143対応
@@ -250,8 +252,8 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             numericUpDownPosiNo.MouseWheel += new MouseEventHandler(NumericUpDown_MouseWheel);
             numericUpDownPosiNo.InterceptArrowKeys = true; //EE43
             // Holding a spin button steps by 5 after 3 seconds and by 20 after 6 seconds.
-            numericUpDownPosiNo.Accelerations.Add(new NumericUpDownAcceleration(3, 5));
-            numericUpDownPosiNo.Accelerations.Add(new NumericUpDownAcceleration(6, 20));
+            numericUpDownPosiNo.Accelerations.Add(new NumericUpDownAcceleration(PosiSpeedCommon.ACCELERATION_FIRST_SEC, PosiSpeedCommon.ACCELERATION_FIRST_INC));
+            numericUpDownPosiNo.Accelerations.Add(new NumericUpDownAcceleration(PosiSpeedCommon.ACCELERATION_SECOND_SEC, PosiSpeedCommon.ACCELERATION_SECOND_INC));
             
             labelOpeProc.Text = StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_LABEL_INPUT);
             labelExplanatoryDiagram.Text = StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_EXPLANATION);
@@ -295,8 +297,8 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             labelSpeedReCalcMsg.Text = StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_NEED_RECALC);
 
             // 計算結果BAR
-            labelCalculationResultBar.Height = 20;	//20ピクセルぐらい
-            labelCalculationResultBar.Margin = new Padding(5);
+            labelCalculationResultBar.Height = PosiSpeedCommon.TITLE_STATIC_HEIGHT;	//20ピクセルぐらい
+            labelCalculationResultBar.Margin = new Padding(PosiSpeedCommon.TITLE_STATIC_MARGIN);
             labelCalculationResultBar.Image = imageBack;
 
             labelCalculationResultCaption.Font = new Font(labelCalculationResultCaption.Font, FontStyle.Bold);  //bug4143対応
