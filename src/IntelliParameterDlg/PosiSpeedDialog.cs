@@ -209,12 +209,11 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         //WM_INITDIALOGの代わり
         private void PosiSpeedDialog_Load(object sender, EventArgs e)
         {
-            string szText = "";
             this.Text = StringResource.Instance.GetString(GXW3StringID.IDS_CALC_SPEED_TITLE);
 
             // m_lpUnitData comes from Initialize, which must run before the form loads.
             m_iAxisNo = (PosiCommon.SRCH_AXIS_NO)m_lpUnitData.GetSelectAxisNo();
-            m_iPosiNo = (int)m_lpUnitData.GetSelectPosiNo();
+            m_iPosiNo = m_lpUnitData.GetSelectPosiNo();
 
             // EE31対応 Pos
             Bitmap imageBack = new Bitmap(labelInputBar.Width, labelInputBar.Height);
@@ -229,8 +228,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             g.FillRectangle(brushBar, g.VisibleClipBounds);
             brushBar.Dispose();
             g.Dispose();
-            brushBar = null;
-            g = null;
             // Height changes after drawing; the image keeps the size it was drawn at.
             labelInputBar.Height = PosiSpeedCommon.TITLE_STATIC_HEIGHT;	//20ピクセルぐらい 
             labelInputBar.Margin = new Padding(PosiSpeedCommon.TITLE_STATIC_MARGIN);
@@ -258,8 +255,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             labelOpeProc.Text = StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_LABEL_INPUT);
             labelExplanatoryDiagram.Text = StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_EXPLANATION);
             // The axis enum is formatted by its name.
-            szText = String.Format(StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_POSITION_TABLE_FRONT), m_iAxisNo);
-            labelPosiDataNoFront.Text = szText;
+            labelPosiDataNoFront.Text = String.Format(StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_POSITION_TABLE_FRONT), m_iAxisNo);
 
             labelPosiDataNoRear.Text = String.Format(StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_POSITION_TABLE_REAR), m_iAxisNo); // Revise GUI
             labelDataCtrlMethod.Text = StringResource.Instance.GetString(GXW3StringID.IDS_ARCCALC_SPEED_DATACONTROLMETHOD);
@@ -699,9 +695,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                     if (m_bInitFinished == true)
                     {
                         m_iPosiNo = iTemp;
-                        bool bResult = false;
-
-                        bResult = ChangePosiNo();
+                        bool bResult = ChangePosiNo();
                         ChangeCtrlsFromResultAndInput();
                         // Must come after ChangeCtrlsFromResultAndInput, which may turn the calc
                         // button back on for an entry whose control method does not allow
@@ -1018,14 +1012,12 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                 // m_iTime is at least 1 here, because CheckTime has passed.
                 PosiSpeedCalc calc = new PosiSpeedCalc(m_lpUnitData, m_iAxisNo, GetSpeedLimit(), (ulong)GetSelectedAcc(), (ulong)GetSelectedDec(), (ulong)m_iTime, GetRealDistance(), timeunit );
                 m_dMSSpeed = calc.Calc();
-                calc = null;
                 iSpeed = GetInnerSpeed(m_dMSSpeed);
                 // A speed that truncates to 0 is raised as SPEED_IS_ZERO, so it gets the same
                 // message and focus handling as errors from Calc.
                 if (iSpeed == 0)
                 {
-                    PosiSpeedCalcException calcEx = new PosiSpeedCalcException(PosiSpeedCalcException.ERROR_NO.SPEED_IS_ZERO);
-                    throw calcEx;
+                    throw new PosiSpeedCalcException(PosiSpeedCalcException.ERROR_NO.SPEED_IS_ZERO);
                 }
             }
             catch (PosiSpeedCalcException calcException)
@@ -1098,8 +1090,8 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 			m_iResultPosiNo = m_iPosiNo;
 			m_iResultDistance = m_iDistance;
 			m_iResultTime = m_iTime;
-			m_iResultAcc = (int )m_iAcc;
-			m_iResultDec = (int )m_iDec;
+			m_iResultAcc = m_iAcc;
+			m_iResultDec = m_iDec;
 	
             //結果表示
 			m_bExistCalcResult = true;
@@ -1111,7 +1103,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             ShowSpeedDataToSpeedGrid();
 			
 			//Enable状態制御
-			buttonSpeedSimu.Enabled = ( true );
+			buttonSpeedSimu.Enabled = true;
 			buttonSpeedSimu.Focus();
 			
 			//計算結果再計算末尾を消去
@@ -1278,11 +1270,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         //移動距離単位の初期化
         private void InitAddrUnit()
 		{
-			string szBuff = "";
-			
-            szBuff = m_lpUnitData.GetPosiAddrUnitStr(m_iAxisNo, 1);
-			
-            labelMovingDistanceUnit.Text = szBuff;
+            labelMovingDistanceUnit.Text = m_lpUnitData.GetPosiAddrUnitStr(m_iAxisNo, 1);
 		}
 
         //ダイアログ内のコントロールの初期化
@@ -1397,13 +1385,13 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                 // Setting SelectedIndex raises OnSelchangeAcc, which updates m_iAcc and the
                 // recalculation state. The stored value must be 0 to 3, because the combo holds
                 // four items and an index outside that throws.
-                comboBoxAccTime.SelectedIndex = (int)iAcc;
+                comboBoxAccTime.SelectedIndex = iAcc;
                 m_iAcc = iAcc;
 
                 ushort iDec = (ushort)m_lpUnitData.GetPosiDecData(m_iAxisNo, m_iPosiNo);
                 // Same rule as for acceleration: the stored value must be 0 to 3, and setting the
                 // index runs OnSelchangeDec.
-                comboBoxDecTime.SelectedIndex = (int)iDec;
+                comboBoxDecTime.SelectedIndex = iDec;
                 m_iDec = iDec;
                 
                 m_iDistance = m_lpUnitData.GetPosiAddrData(m_iAxisNo, m_iPosiNo);
