@@ -624,7 +624,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 		}
 
         //移動距離変更
-        private long OnDistanceSetfocus(int wparam ,long lparam)
+        private long CheckDistanceOnKillfocus(int wparam ,long lparam)
         {
             // Runs on Leave through OnKillfocusDistance; the arguments are unused. The flag stops
             // the text rewrite in CheckDistance from re-entering OnChangeDistance.
@@ -642,7 +642,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         }
 
         //動作時間変更
-        private long OnTimeSetfocus(int wparam,long lparam)
+        private long CheckTimeOnKillfocus(int wparam,long lparam)
         {
             if(!m_bTimeChkFlag)
             {
@@ -659,9 +659,9 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         }
 
         //NO変更
-        private void OnNoSetfocus(object sender, EventArgs e)
+        private void CheckNoOnKillfocus(object sender, EventArgs e)
         {
-            // Also runs on Leave through OnKillfocusNo.
+            // Runs on Leave through OnKillfocusNo.
             if (!m_bNoChkFlag)
             {
                 m_bNoChkFlag = true;
@@ -672,7 +672,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
         private void OnKillfocusNo(object sender, EventArgs e)
         {
-            OnNoSetfocus(sender, e);
+            CheckNoOnKillfocus(sender, e);
         }
 
         private void OnChangeNo(object sender, EventArgs e)
@@ -847,13 +847,13 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         //移動距離killfocus変更
         private void OnKillfocusDistance(object sender, EventArgs e)
         {
-            OnDistanceSetfocus(0, 0);
+            CheckDistanceOnKillfocus(0, 0);
         }
 
         //動作時間killfocus変更
         private void OnKillfocusTime(object sender, EventArgs e)
         {
-            OnTimeSetfocus(0, 0);
+            CheckTimeOnKillfocus(0, 0);
         }
 
 
@@ -897,7 +897,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             string szErrMsg = "";
 
             // Normalizes the text to the effective digits, stores the value and writes the text
-            // back. Outside OnDistanceSetfocus (from calc, OK or simulation), that write raises
+            // back. Outside CheckDistanceOnKillfocus (from calc, OK or simulation), that write raises
             // OnChangeDistance, which re-parses the same normalized text.
             szBuff = textBoxMovingDistance.Text;
             try
@@ -1644,7 +1644,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         {
             string szBuff = "0";
 
-            int iNodeNo = 0;
+            int iPosiNo = 0;
 
             bool bResult = true;
             try
@@ -1664,16 +1664,16 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
                 // Convert.ToInt32 throws for digits beyond int range; the catch turns that into
                 // false.
-                iNodeNo = Convert.ToInt32(szBuff);
+                iPosiNo = Convert.ToInt32(szBuff);
             
             
                 //範囲チェック
-                if ((POSI_NO_MIN_VALUE > iNodeNo) || (POSI_NO_MAX_VALUE < iNodeNo))
+                if ((POSI_NO_MIN_VALUE > iPosiNo) || (POSI_NO_MAX_VALUE < iPosiNo))
                 {
                     throw new Exception();
                 }
                 
-                iValue = iNodeNo;
+                iValue = iPosiNo;
             }
             catch
             {
